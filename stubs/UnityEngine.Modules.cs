@@ -16,7 +16,6 @@ namespace UnityEngine.SceneManagement
     {
         public static List<GameObject> objects = new();
         public static List<System.Action> scenes = new();
-        static HashSet<MonoBehaviour> started = new();
         static System.Action next;
 
         public static void LoadScene(int sceneBuildIndex) => next = scenes[sceneBuildIndex];
@@ -34,7 +33,7 @@ namespace UnityEngine.SceneManagement
             Time.deltaTime = deltaTime;
             Time.timeSinceLevelLoad += deltaTime;
             var behaviours = Active<MonoBehaviour>();
-            behaviours.Where(started.Add).ToList().ForEach(b => b.Call("Start"));
+            behaviours.Where(b => !b.started).ToList().ForEach(b => { b.started = true; b.Call("Start"); });
             behaviours.ForEach(b => b.Call("Update"));
             var colliders = Active<Collider2D>();
             foreach (var a in colliders)

@@ -84,6 +84,7 @@ public class Component : Object
 
 public class MonoBehaviour : Component
 {
+    internal bool started;
     public static void print(object message) => Console.WriteLine(message);
     internal void Call(string method, params object[] args) =>
         GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, args);
