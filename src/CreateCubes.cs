@@ -8,14 +8,14 @@ public class CreateCubes : MonoBehaviour
 {
     public float blockSpeed = 15f;
     float difficuilty = 3f;
-    float cameraWidght;
+    float cameraWidth;
     float createCubeTimer = 3f;
 
     public GameObject cubeModel;
 
     private void Start()
     {
-        cameraWidght = Camera.main.aspect * Camera.main.orthographicSize;
+        cameraWidth = Camera.main.aspect * Camera.main.orthographicSize;
     }
 
     void Update()
@@ -56,7 +56,7 @@ public class CreateCubes : MonoBehaviour
         float half = prefab.transform.localScale.x / 2;
         // Keeps the whole block inside the screen width and starts it just above y = 5, e.g. scale
         // 2 gives x in [-w+1, w-1] and y = 6.
-        prefab.transform.position = new Vector3(Random.Range(-cameraWidght + half, cameraWidght - half), 5f + half, 0f);
+        prefab.transform.position = new Vector3(Random.Range(-cameraWidth + half, cameraWidth - half), 5f + half, 0f);
         prefab.transform.parent = transform;
     }
 }
