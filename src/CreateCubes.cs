@@ -7,7 +7,7 @@ using UnityEngine;
 public class CreateCubes : MonoBehaviour
 {
     public float blockSpeed = 15f;
-    float difficuilty = 3f;
+    float spawnInterval = 3f;
     float cameraWidth;
     float createCubeTimer = 3f;
 
@@ -24,26 +24,26 @@ public class CreateCubes : MonoBehaviour
         {
             // The next spawn time uses the interval before it is updated below, so a change takes
             // effect one spawn later.
-            createCubeTimer = Time.timeSinceLevelLoad + difficuilty;
+            createCubeTimer = Time.timeSinceLevelLoad + spawnInterval;
             Cubes();
             if (Time.timeSinceLevelLoad > 5f && Time.timeSinceLevelLoad < 10f)
             {
-                difficuilty = 2.5f;
+                spawnInterval = 2.5f;
             }
             else if (Time.timeSinceLevelLoad >= 10f && Time.timeSinceLevelLoad < 15f)
             {
-                difficuilty = 2f;
+                spawnInterval = 2f;
             } else if (Time.timeSinceLevelLoad >= 15f && Time.timeSinceLevelLoad < 20f)
             {
-                difficuilty = 1.5f;
+                spawnInterval = 1.5f;
             }
             else if (Time.timeSinceLevelLoad >= 20f && Time.timeSinceLevelLoad < 25f)
             {
-                difficuilty = 1.5f;
+                spawnInterval = 1.5f;
             }
             else if (Time.timeSinceLevelLoad >= 25f)
             {
-                difficuilty = 1f;
+                spawnInterval = 1f;
             }
         }
     }
