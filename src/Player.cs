@@ -5,7 +5,7 @@ public class Player : MonoBehaviour
     public float speed = 15f;
 
 
-    float screenWidth;
+    float maxX;
     float playerHalfSize;
 
     public event System.Action OnPlayerDeath;
@@ -15,7 +15,7 @@ public class Player : MonoBehaviour
         playerHalfSize = transform.localScale.x / 2;
         // Clamp limit is the half-width of the view less the player's half-width, so the player
         // stays fully visible.
-        screenWidth = Camera.main.aspect * Camera.main.orthographicSize - playerHalfSize;
+        maxX = Camera.main.aspect * Camera.main.orthographicSize - playerHalfSize;
     }
 
     private void Update()
@@ -25,13 +25,13 @@ public class Player : MonoBehaviour
         float moveDistance = move * speed * Time.deltaTime;
         transform.position += new Vector3(moveDistance, 0, 0);
 
-        if (transform.position.x > screenWidth)
+        if (transform.position.x > maxX)
         {
-            transform.position = new Vector3(screenWidth, transform.position.y, transform.position.z);
+            transform.position = new Vector3(maxX, transform.position.y, transform.position.z);
         }
-        else if (transform.position.x < -screenWidth)
+        else if (transform.position.x < -maxX)
         {
-            transform.position = new Vector3(-screenWidth, transform.position.y, transform.position.z);
+            transform.position = new Vector3(-maxX, transform.position.y, transform.position.z);
         }
     }
 
